@@ -227,58 +227,7 @@ namespace LPCodeRecognizer
             {
                 int sc = -1;
                 if (c == '\r' || c == '\n')
-                {
-                    // First and second words are kept only when the line has at least two or three
-                    // accepted words, so a lone word on a line never counts as a line-start word.
-                    if (nwins > 1 && firstWord != null) {debug("firstWord="+firstWord); firstWords.Add(firstWord);}
-                    if (nwins > 2 && secondWord != null) {debug("secondWord="+secondWord); secondWords.Add(secondWord);}
-                    nwins = 0;
-                    firstWord = null;
-                    secondWord = null;
-                    // nLines counts lines with at least one character before skipping started,
-                    // while nReallines needs at least two non-blank characters.
-                    if (currentAllCharCount != 0) nLines++;
-                    if (currentWAllCharCount > 1) nReallines++;
-                    currentAllCharCount = 0;
-                    currentWAllCharCount = 0;
-                    skip = false;
                     newWord = true;
-                    // A line counts as angled only if it has both '<' and a '>' not preceded by
-                    // '-', so "->" alone does not count.
-                    if (isAngle && isClosingAngle)
-                        nAngles++;
-                    isAngle = false;
-                    isClosingAngle = false;
-                    if (isCurly)
-                        nCurlies++;
-                    isCurly = false;
-                    if (isSemicolon)
-                        nSemicolons++;
-                    if (isSemicolon || isComma)
-                        nSemicolonsOrCommas++;
-                    isSemicolon = false;
-                    if (isDollarsign)
-                        nDollarsigns++;
-                    isDollarsign = false;
-                    if (isComma)
-                        nCommas++;
-                    isComma = false;
-                    if (isColon)
-                        nColons++;
-                    isColon = false;
-                    if (isDigit1)
-                        nDigits1++;
-                    isDigit1 = false;
-                    if (isDigit2)
-                        nDigits2++;
-                    isDigit2 = false;
-                    if (isDot)
-                        nDots++;
-                    isDot = false;
-                    if (isParentheses)
-                        nParentheses++;
-                    isParentheses = false;
-                }
                 else
                 {
                     // Once skip is set, the rest of the line contributes no words or character
@@ -324,6 +273,59 @@ namespace LPCodeRecognizer
                         skip = true;
                     currentWord = "";
                     newWord = false;
+                }
+
+                if (c == '\r' || c == '\n')
+                {
+                    // First and second words are kept only when the line has at least two or three
+                    // accepted words, so a lone word on a line never counts as a line-start word.
+                    if (nwins > 1 && firstWord != null) {debug("firstWord="+firstWord); firstWords.Add(firstWord);}
+                    if (nwins > 2 && secondWord != null) {debug("secondWord="+secondWord); secondWords.Add(secondWord);}
+                    nwins = 0;
+                    firstWord = null;
+                    secondWord = null;
+                    // nLines counts lines with at least one character before skipping started,
+                    // while nReallines needs at least two non-blank characters.
+                    if (currentAllCharCount != 0) nLines++;
+                    if (currentWAllCharCount > 1) nReallines++;
+                    currentAllCharCount = 0;
+                    currentWAllCharCount = 0;
+                    skip = false;
+                    // A line counts as angled only if it has both '<' and a '>' not preceded by
+                    // '-', so "->" alone does not count.
+                    if (isAngle && isClosingAngle)
+                        nAngles++;
+                    isAngle = false;
+                    isClosingAngle = false;
+                    if (isCurly)
+                        nCurlies++;
+                    isCurly = false;
+                    if (isSemicolon)
+                        nSemicolons++;
+                    if (isSemicolon || isComma)
+                        nSemicolonsOrCommas++;
+                    isSemicolon = false;
+                    if (isDollarsign)
+                        nDollarsigns++;
+                    isDollarsign = false;
+                    if (isComma)
+                        nCommas++;
+                    isComma = false;
+                    if (isColon)
+                        nColons++;
+                    isColon = false;
+                    if (isDigit1)
+                        nDigits1++;
+                    isDigit1 = false;
+                    if (isDigit2)
+                        nDigits2++;
+                    isDigit2 = false;
+                    if (isDot)
+                        nDots++;
+                    isDot = false;
+                    if (isParentheses)
+                        nParentheses++;
+                    isParentheses = false;
                 }
 
                 bool checkSkip = false;
