@@ -172,7 +172,7 @@ namespace LPCodeRecognizer
         {
             // Word characters include "$", "#", "<", "@", "." and "-" so tokens like "$var",
             // "<html", "@x" and ".maxstack" stay whole and can match keywords.
-            string chars = "abcdefghijklmnopqrstuvwxyzABCDEFGHIJKLMNOPQRSTUVWXYZ0123456789$_-#<@.";
+            string wordChars = "abcdefghijklmnopqrstuvwxyzABCDEFGHIJKLMNOPQRSTUVWXYZ0123456789$_-#<@.";
             int nLines = 0;
             int nReallines = 0;
             int nAngles = 0;
@@ -180,11 +180,11 @@ namespace LPCodeRecognizer
             int nSemicolons = 0;
             int nSemicolonsOrCommas = 0;
             int nDollarsigns = 0;
-            int nDigits2 = 0;
+            int nEquals = 0;
             int nDots = 0;
             int nCommas = 0;
             int nColons = 0;
-            int nDigits1 = 0;
+            int nHexLabels = 0;
             int nParentheses = 0;
             int nWords = 0;
             bool isAngle = false;
@@ -193,19 +193,19 @@ namespace LPCodeRecognizer
             bool isSemicolon = false;
             bool isDollarsign = false;
             bool isColon = false;
-            bool isDigit1 = false;
-            bool isDigit2 = false;
+            bool isHexLabel = false;
+            bool isEquals = false;
             bool isComma = false;
             bool isDot = false;
             bool isParentheses = false;
             string currentWord = "";
-            int currentAllCharCount = 0;
-            int currentWAllCharCount = 0;
+            int currentCharCount = 0;
+            int currentNonBlankCount = 0;
             bool skip = false;
             var newWord = false;
             string firstWord = null;
             string secondWord = null;
-            int nwins = 0;
+            int nLineWords = 0;
             var words = new List<string>();
             var firstWords = new List<string>();
             var secondWords = new List<string>();
@@ -234,11 +234,11 @@ namespace LPCodeRecognizer
                     // counts, but punctuation flags below are still set for it.
                     if (!skip)
                     {
-                        currentAllCharCount++;
+                        currentCharCount++;
                         if (c != ' ' && c != '\t')
-                            currentWAllCharCount++;
+                            currentNonBlankCount++;
 
-                        sc = chars.IndexOf(c);
+                        sc = wordChars.IndexOf(c);
                         if (sc >= 0)
                         {
                             currentWord += c;
@@ -256,7 +256,7 @@ namespace LPCodeRecognizer
                     // with '-' are dropped, so operators such as "--" or "-1" are ignored.
                     if (currentWord.Length > 1 && !skip && !currentWord.StartsWith("-") && !currentWord.EndsWith("-"))
                     {
-                        nwins++;
+                        nLineWords++;
                         if (firstWord == null)
                             firstWord = currentWord;
                         else if (secondWord == null)
@@ -279,17 +279,17 @@ namespace LPCodeRecognizer
                 {
                     // First and second words are kept only when the line has at least two or three
                     // accepted words, so a lone word on a line never counts as a line-start word.
-                    if (nwins > 1 && firstWord != null) {debug("firstWord="+firstWord); firstWords.Add(firstWord);}
-                    if (nwins > 2 && secondWord != null) {debug("secondWord="+secondWord); secondWords.Add(secondWord);}
-                    nwins = 0;
+                    if (nLineWords > 1 && firstWord != null) {debug("firstWord="+firstWord); firstWords.Add(firstWord);}
+                    if (nLineWords > 2 && secondWord != null) {debug("secondWord="+secondWord); secondWords.Add(secondWord);}
+                    nLineWords = 0;
                     firstWord = null;
                     secondWord = null;
                     // nLines counts lines with at least one character before skipping started,
                     // while nReallines needs at least two non-blank characters.
-                    if (currentAllCharCount != 0) nLines++;
-                    if (currentWAllCharCount > 1) nReallines++;
-                    currentAllCharCount = 0;
-                    currentWAllCharCount = 0;
+                    if (currentCharCount != 0) nLines++;
+                    if (currentNonBlankCount > 1) nReallines++;
+                    currentCharCount = 0;
+                    currentNonBlankCount = 0;
                     skip = false;
                     // A line counts as angled only if it has both '<' and a '>' not preceded by
                     // '-', so "->" alone does not count.
@@ -314,12 +314,12 @@ namespace LPCodeRecognizer
                     if (isColon)
                         nColons++;
                     isColon = false;
-                    if (isDigit1)
-                        nDigits1++;
-                    isDigit1 = false;
-                    if (isDigit2)
-                        nDigits2++;
-                    isDigit2 = false;
+                    if (isHexLabel)
+                        nHexLabels++;
+                    isHexLabel = false;
+                    if (isEquals)
+                        nEquals++;
+                    isEquals = false;
                     if (isDot)
                         nDots++;
                     isDot = false;
@@ -349,8 +349,7 @@ namespace LPCodeRecognizer
                         isSemicolon = true;
                         break;
                     case '=':
-                        // isDigit2 tracks '=' on a line and feeds the "few=" check.
-                        isDigit2 = true;
+                        isEquals = true;
                         checkSkip = true;
                         break;
                     case '.':
@@ -371,7 +370,7 @@ namespace LPCodeRecognizer
                         // A colon right after a hex digit or letter marks a label such as
                         // "IL_0000:" and feeds the "manyX:" check.
                         if ("0123456789abcdefABCDEF".IndexOf(last)>=0)
-                            isDigit1 = true;
+                            isHexLabel = true;
                         checkSkip = true;
                         break;
                     default:
@@ -432,9 +431,9 @@ namespace LPCodeRecognizer
                     nAngleWords++;
             }
 
-            uint wscore = 5;
-            uint scorePerKeyword = 5;
-            int perHotspot = -5;
+            uint scorePerWord = 5;
+            uint scorePerHotspot = 5;
+            int scorePerColdspot = -5;
             uint scorePerCondition = 5;
             var scores = new Dictionary<Language, int>();
 
@@ -493,7 +492,7 @@ namespace LPCodeRecognizer
                             check = (100 * nAngles > 10 * nLines);
                             break;
                         case "few=":
-                            check = (100 * nDigits2 < 10 * nLines);
+                            check = (100 * nEquals < 10 * nLines);
                             break;
                         case "few$":
                             check = (100 * nDollarsigns < 5 * nLines);
@@ -514,7 +513,7 @@ namespace LPCodeRecognizer
                             check = (100 * nColons > 30 * nLines);
                             break;
                         case "manyX:":
-                            check = (100 * nDigits1 > 30 * nLines);
+                            check = (100 * nHexLabels > 30 * nLines);
                             break;
                         case "many$start":
                             // These checks are relative to the word count; with no words both
@@ -561,8 +560,8 @@ namespace LPCodeRecognizer
                     }
                 }
 
-                int hotspots = 0;
-                var comparisson = lang.CaseSensitive ? StringComparison.Ordinal : StringComparison.OrdinalIgnoreCase;
+                int spotScore = 0;
+                var comparison = lang.CaseSensitive ? StringComparison.Ordinal : StringComparison.OrdinalIgnoreCase;
                 foreach (string hotspot in lang.Hotspots)
                 {
                     if (hotspot.Length == 0)
@@ -574,14 +573,14 @@ namespace LPCodeRecognizer
                         // Searching from startindex+1 counts overlapping occurrences; matches are
                         // against the raw text, not the extracted words, so fragments like "<a" or
                         // "IL_0" also hit inside longer tokens.
-                        startindex = text.IndexOf(hotspot, startindex + 1, comparisson);
+                        startindex = text.IndexOf(hotspot, startindex + 1, comparison);
                         if (startindex < 0)
                             break;
                         count++;
                     }
                     if (count != 0)
                     {
-                        hotspots += count * (int)scorePerKeyword;
+                        spotScore += count * (int)scorePerHotspot;
                         s += " " + count + "*" + hotspot;
                     }
                 }
@@ -594,7 +593,7 @@ namespace LPCodeRecognizer
                     int count = 0;
                     while (true)
                     {
-                        startindex = text.IndexOf(coldspot, startindex + 1, comparisson);
+                        startindex = text.IndexOf(coldspot, startindex + 1, comparison);
                         if (startindex < 0)
                             break;
                         count++;
@@ -602,7 +601,7 @@ namespace LPCodeRecognizer
                     if (count != 0)
                     {
                         // Each coldspot occurrence subtracts 5, the same weight a hotspot adds.
-                        hotspots += count * perHotspot;
+                        spotScore += count * scorePerColdspot;
                         s += " " + count + "/" + coldspot;
                     }
                 }
@@ -617,7 +616,7 @@ namespace LPCodeRecognizer
                         w2 = w2.ToLower();
                     if (!lang.Keywords.Contains(w2))
                     {
-                        perWordScore -= (int)wscore;
+                        perWordScore -= (int)scorePerWord;
                         s += " ^" + w2;
                     }
                 }
@@ -631,12 +630,12 @@ namespace LPCodeRecognizer
                         w2 = w2.ToLower();
                     if (!lang.Keywords.Contains(w2))
                     {
-                        perWordScore -= (int)wscore;
+                        perWordScore -= (int)scorePerWord;
                         s += " ^^" + w2;
                     }
                 }
 
-                nKeywords *= (int)wscore;
+                nKeywords *= (int)scorePerWord;
                 // Case-insensitive languages match more words by lowercasing, so their keyword
                 // score is halved to balance them against case-sensitive ones.
                 if (!lang.CaseSensitive)
@@ -651,7 +650,7 @@ namespace LPCodeRecognizer
                 // input, so a language with LhsRecognize set is penalised heavily on longer texts
                 // where lines start with unknown words.
                 perWordScore *= (int)nLines;
-                int score = nKeywords + conds + hotspots + perWordScore;
+                int score = nKeywords + conds + spotScore + perWordScore;
                 scores.Add(lang, score);
                 log("> " + lang.Name + " score=" + score + s);
             }
