@@ -101,10 +101,9 @@ namespace LPCodeRecognizer
                 foreach (var lang in AllLanguages)
                 {
                     result = result + sep + lang.Name;
-                    string alsoKnownAs = lang.AlternateNames;
-                    if (alsoKnownAs.Length != 0)
+                    if (lang.AlternateNames.Length != 0)
                     {
-                        result = result + "[" + alsoKnownAs + "]";
+                        result = result + "[" + lang.AlternateNames + "]";
                     }
                     sep = "; ";
                 }
@@ -397,24 +396,21 @@ namespace LPCodeRecognizer
             string ls = "words:";
             foreach (var w in words)
             {
-                string lw = w;
-                ls += " " + lw;
+                ls += " " + w;
             }
             log(ls);
 
             ls = "firstWords:";
             foreach (var w in firstWords)
             {
-                string lw = w;
-                ls += " " + lw;
+                ls += " " + w;
             }
             log(ls);
 
             ls = "secondWords:";
             foreach (var w in secondWords)
             {
-                string lw = w;
-                ls += " " + lw;
+                ls += " " + w;
             }
             log(ls);
 
@@ -431,27 +427,25 @@ namespace LPCodeRecognizer
                     nAngleWords++;
             }
 
-            uint scorePerWord = 5;
-            uint scorePerHotspot = 5;
+            int scorePerWord = 5;
+            int scorePerHotspot = 5;
             int scorePerColdspot = -5;
-            uint scorePerCondition = 5;
+            int scorePerCondition = 5;
             var scores = new Dictionary<Language, int>();
 
-            foreach (var language in languages)
+            foreach (var lang in languages)
             {
-                var lang = language;
                 string s = ": ";
                 int nKeywords = 0;
                 foreach (var w in words)
                 {
-                    string w1 = w;
-                    string w2 = w1;
+                    string word = w;
                     if (!lang.CaseSensitive)
-                        w2 = w2.ToLower();
-                    if (lang.Keywords.Contains(w2))
+                        word = word.ToLower();
+                    if (lang.Keywords.Contains(word))
                     {
                         nKeywords++;
-                        s += " " + w2;
+                        s += " " + word;
                     }
                 }
 
@@ -580,7 +574,7 @@ namespace LPCodeRecognizer
                     }
                     if (count != 0)
                     {
-                        spotScore += count * (int)scorePerHotspot;
+                        spotScore += count * scorePerHotspot;
                         s += " " + count + "*" + hotspot;
                     }
                 }
@@ -610,32 +604,30 @@ namespace LPCodeRecognizer
                 if (lang.LhsRecognize > 0)
                 foreach (var w in firstWords)
                 {
-                    string w1 = w;
-                    string w2 = w1;
+                    string word = w;
                     if (!lang.CaseSensitive)
-                        w2 = w2.ToLower();
-                    if (!lang.Keywords.Contains(w2))
+                        word = word.ToLower();
+                    if (!lang.Keywords.Contains(word))
                     {
-                        perWordScore -= (int)scorePerWord;
-                        s += " ^" + w2;
+                        perWordScore -= scorePerWord;
+                        s += " ^" + word;
                     }
                 }
 
                 if (lang.LhsRecognize > 1)
                 foreach (var w in secondWords)
                 {
-                    string w1 = w;
-                    string w2 = w1;
+                    string word = w;
                     if (!lang.CaseSensitive)
-                        w2 = w2.ToLower();
-                    if (!lang.Keywords.Contains(w2))
+                        word = word.ToLower();
+                    if (!lang.Keywords.Contains(word))
                     {
-                        perWordScore -= (int)scorePerWord;
-                        s += " ^^" + w2;
+                        perWordScore -= scorePerWord;
+                        s += " ^^" + word;
                     }
                 }
 
-                nKeywords *= (int)scorePerWord;
+                nKeywords *= scorePerWord;
                 // Case-insensitive languages match more words by lowercasing, so their keyword
                 // score is halved to balance them against case-sensitive ones.
                 if (!lang.CaseSensitive)
@@ -643,13 +635,13 @@ namespace LPCodeRecognizer
                 // Check results scale with line count and are averaged over the number of checks,
                 // so a language with many checks is not favoured; e.g. conds=-1, 10 lines, 3
                 // checks gives -1*10*5/3 = -16.
-                conds *= (int)nLines;
-                conds *= (int)scorePerCondition;
+                conds *= nLines;
+                conds *= scorePerCondition;
                 conds/= lang.Checks.Length;
                 // Each first or second word that is not a keyword costs 5 points per line of
                 // input, so a language with LhsRecognize set is penalised heavily on longer texts
                 // where lines start with unknown words.
-                perWordScore *= (int)nLines;
+                perWordScore *= nLines;
                 int score = nKeywords + conds + spotScore + perWordScore;
                 scores.Add(lang, score);
                 log("> " + lang.Name + " score=" + score + s);
@@ -659,9 +651,8 @@ namespace LPCodeRecognizer
             int max2 = 0;
             Language best = null;
             Language best2 = null;
-            foreach (var s in scores.Keys)
+            foreach (var lang in scores.Keys)
             {
-                var lang = s;
                 int score = scores[lang];
                 if (score > max)
                 {
