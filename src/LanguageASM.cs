@@ -6,7 +6,8 @@ namespace LPCodeRecognizer
 	class LanguageASM: Language
 	{
 		/// <summary>
-		/// Unlike MIDL, passes 0 as the fourth argument and hints "manyKeywords|many,".
+		/// LhsRecognize 0 turns off the line-start word penalty; checks ask for more keywords
+		/// than 0.4 per line and commas on over 15% of lines.
 		/// </summary>
 		public LanguageASM()
 		:

@@ -7,8 +7,8 @@ namespace LPCodeRecognizer
 	class LanguageMIDL: Language
 	{
 		/// <summary>
-		/// The hint string is built from pieces joined with "|"; its meaning is defined by
-		/// Language.
+		/// Checks ask for few words starting with '$', '<' or '@'; LhsRecognize 1 costs points for
+		/// each line-start word that is not a keyword.
 		/// </summary>
 		public LanguageMIDL()
 		:
@@ -17,7 +17,7 @@ namespace LPCodeRecognizer
 			"",
 			false,
 			1,
-			"few$" + "start" + "|few<" + "start" + "|few@" + "start",
+			"few$start|few<start|few@start",
 			"",
 			""
 		)
