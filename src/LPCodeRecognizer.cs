@@ -673,8 +673,8 @@ namespace LPCodeRecognizer
                 }
             }
 
-            // A winner must score more than 1.1 per non-blank line plus one; e.g. 10 real lines
-            // need max above 12, otherwise the text is reported as unknown.
+            // A winner must score at least 1.1 per non-blank line plus one; e.g. 10 real lines
+            // need a max of at least 12, otherwise the text is reported as unknown.
             if (10*max < 11*nReallines+10)
                 best = null;
 
